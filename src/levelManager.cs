@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class levelManager : MonoBehaviour
+{
+    public GameObject level;
+
+    public void StartLevel()
+    {
+        level.SetActive(true);
+    }
+}
